@@ -18,6 +18,7 @@ public class DrawTests
         var (points, xdata) = CCreateObject.Plines[(int)Assert.Single(ids)];
         Assert.Equal(["TYSyf"], flag);
         Assert.Equal(new Point(10, 23, 2.82), points[0] with { Z = Math.Round(points[0].Z, 9) });
+        Assert.Equal(22.92, points[2].Y);
         Assert.Equal(("curb", "3"), (xdata["name"], xdata["W1"]));
     }
 

@@ -34,7 +34,7 @@ namespace DrawMethod_TYSy
 {
                 new Point(rsw,0,-rsh-wpt2),
                 new Point(rsw,0,-rsh+wpt1-0.04),
-                new Point(rsw-lyW+0.08,0,-rsh+wpt1),
+                new Point(rsw-0.08,0,-rsh+wpt1),
                 new Point(rsw-lyW,0,-rsh+wpt1),
                 new Point(rsw-lyW,0,-rsh-wpt2)
 };
