@@ -18,8 +18,8 @@ namespace DrawMethod_TYSy
             }
             var rsh = d["H1"];
             var rsw = d["W1"];
-            var wpt1 = d.ContainsKey("LYH1") ? d["LYH1"] : 0.12;
-            var wpt2 = d.ContainsKey("LYH2") ? d["LYH2"] : 0.18;
+            var lyH1 = d.ContainsKey("LYH1") ? d["LYH1"] : 0.12;
+            var lyH2 = d.ContainsKey("LYH2") ? d["LYH2"] : 0.18;
             var lyW = d["LYSW"];
             var cx = d["x"];
             var cy = d["y"];
@@ -32,11 +32,11 @@ namespace DrawMethod_TYSy
             // bottom sits at z=-2.18, and the lining top has an 0.08 by 0.04 chamfer.
             var jsqPoints = new Point[]
 {
-                new Point(rsw,0,-rsh-wpt2),
-                new Point(rsw,0,-rsh+wpt1-0.04),
-                new Point(rsw-0.08,0,-rsh+wpt1),
-                new Point(rsw-lyW,0,-rsh+wpt1),
-                new Point(rsw-lyW,0,-rsh-wpt2)
+                new Point(rsw,0,-rsh-lyH2),
+                new Point(rsw,0,-rsh+lyH1-0.04),
+                new Point(rsw-0.08,0,-rsh+lyH1),
+                new Point(rsw-lyW,0,-rsh+lyH1),
+                new Point(rsw-lyW,0,-rsh-lyH2)
 };
             var id = CCreateObject.CreatePline(ref jsqPoints[0], jsqPoints.Length, true);
             // Rotate about the origin before moving, since the profile is built there.
